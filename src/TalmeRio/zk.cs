@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace TalmeRio
+{
+    /// <summary>
+    /// Holds the path and the name of one font file as plain strings.
+    /// </summary>
+    public class zkinfo
+    {
+        public string ZK_PATH = "";
+        public string ZK_NAME = "";
+    }
+
+    public class ZKClass
+    {
+        //获取单个汉字
+        public void hzk(long i, string Szkpath, string Szkname, int[,] Szi_mo_bit)
+        {
+            FileStream fs = new FileStream(Szkpath, FileMode.Open, FileAccess.Read); //打开字体文件，创建文件流对象
+            // The first seven characters of Szkname must be a three-digit width, one separator
+            // character, and a three-digit height, for example "016x016". A shorter name makes
+            // Remove throw.
+            char[] xxx = Szkname.Remove(7).ToCharArray();
+            string langkuan = xxx[0].ToString() + xxx[1].ToString() + xxx[2].ToString();
+            string langgao = xxx[4].ToString() + xxx[5].ToString() + xxx[6].ToString();
+            if (langkuan == langgao)
+            {
+                BinaryReader r = new BinaryReader(fs);
+                fs.Seek(i, SeekOrigin.Begin);
+
+                // Each row reads (size + 4) / 8 bytes one after another, so the file stores the
+                // glyph row by row. A read past the end of the file throws, and the streams are
+                // then not closed.
+                for (int ii = 0; ii < Convert.ToInt32(langkuan); ii++)
+                {
+                    for (int jj = 0; jj < (Convert.ToInt32(langkuan) + 4) / 8; jj++)
+                    {
+                        Szi_mo_bit[jj, ii] = r.ReadByte();
+                    }
+                }
+                r.Close();
+
+            }
+            fs.Close();
+        }
+
+    }
+}
