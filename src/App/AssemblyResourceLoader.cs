@@ -16,7 +16,7 @@ namespace App
 		{
 			byte[] bytes = System.Convert.FromBase64String((string)value);
 			// Encoding.Unicode is UTF-16 little-endian, so each character takes two decoded bytes.
-			return Encoding.Unicode.GetString(bytes, 0, bytes.Length);
+			return System.Text.Encoding.Unicode.GetString(bytes, 0, bytes.Length);
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace TalmeRio
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new DotMatrixTool());
+            Application.Run(new DotMatrixTool.MainForm());
         }
     }
 }
