@@ -19,6 +19,13 @@ using Microsoft.Win32;
 using System.ComponentModel.Design;
 using System.Management;
 using App.Encoding;
+using System.Configuration;
+using System.Diagnostics;
+using System.Drawing.Drawing2D;
+using System.Drawing.Text;
+using System.Globalization;
+using System.IO;
+using System.Text;
 
 namespace DotMatrixTool
 {
@@ -295,6 +302,7 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MainForm() {
+            InitializeComponent();
         }
 
         #region
@@ -319,36 +327,93 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MainForm_Load(object o, EventArgs p) {
+            ReadSetttings();
+            color = new Color[] { Color.Black, Color.Red };
+            RefreshAuthorizedStated();
+            timer1.Start();
+            timer2.Start();
+            ShowMessage(LogMsgType.Normal, "就绪");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void timer3_Tick(object o, EventArgs p) {
+            toolStripProgressBar1.Value = (toolStripProgressBar1.Value + 10) % (toolStripProgressBar1.Maximum + 10);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveSettings() {
+            try
+            {
+                RegistryKeyControl.WTRegeditA("MakeModeWay", makeModeWay.ToString());
+                RegistryKeyControl.WTRegeditA("Sharp", sharp.ToString());
+                RegistryKeyControl.WTRegeditA("FontName", GlobalFont.Name);
+                RegistryKeyControl.WTRegeditA("FontSize", GlobalFont.SizeInPoints.ToString(CultureInfo.InvariantCulture));
+                RegistryKeyControl.WTRegeditA("FontStyle", ((int)GlobalFont.Style).ToString());
+                RegistryKeyControl.WTRegeditA("CharWidthHeight", comboBoxcharWidthHeight.Text);
+                RegistryKeyControl.WTRegeditA("DotMatrixParticleSize", comboBoxDotMatrixParticleSize.Text);
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(LogMsgType.Error, "保存设置失败：" + ex.Message);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReadSetttings() {
+            string mode = RegistryKeyControl.GetRegistDataA("MakeModeWay");
+            makeModeWay = mode == "" ? 1 : Convert.ToInt32(mode);
+            string shape = RegistryKeyControl.GetRegistDataA("Sharp");
+            sharp = shape == "" ? true : Convert.ToBoolean(shape);
+            string fontName = RegistryKeyControl.GetRegistDataA("FontName");
+            if (fontName == "")
+                GlobalFont = new Font("宋体", 12);
+            else
+                GlobalFont = new Font(fontName, Convert.ToSingle(RegistryKeyControl.GetRegistDataA("FontSize"), CultureInfo.InvariantCulture),
+                    (FontStyle)Convert.ToInt32(RegistryKeyControl.GetRegistDataA("FontStyle")));
+            label6.Text = GlobalFont.Name + " " + GlobalFont.SizeInPoints + "pt";
+            string size = RegistryKeyControl.GetRegistDataA("CharWidthHeight");
+            comboBoxcharWidthHeight.SelectedItem = size == "" ? "16x16" : size;
+            string dot = RegistryKeyControl.GetRegistDataA("DotMatrixParticleSize");
+            comboBoxDotMatrixParticleSize.SelectedItem = dot == "" ? "2" : dot;
+            ShowModeAndSize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool RefreshAuthorizedStated() {
-            return true;
+            IsFairUse = RegisteredOrNot();
+            toolStripStatusLabel5.Text = IsFairUse ? "已注册" : "未注册（点击注册）";
+            ToolStripMenuItemRegister.Enabled = !IsFairUse;
+            return IsFairUse;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool RegisteredOrNot() {
-            return true;
+            string code = RegistryKeyControl.GetRegistData("RegisteredCode");
+            return code != "" && code == Computer.GetLocalSerialNumber(Computer.GetLocalMacNumber());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void buttonCreate_Click(object o, EventArgs p) {
+            StartExtraction(false, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ParameterReset() {
+            SBCCount = 0;
+            DBCCount = 0;
+            ContentSize = Convert.ToInt32(comboBoxcharWidthHeight.Text.Split('x')[0]);
+            DotMatrixParticleSize = Convert.ToInt32(comboBoxDotMatrixParticleSize.Text);
+            int cell = ContentSize * DotMatrixParticleSize;
+            int count = 0;
+            foreach (char c in ContentStr)
+                if (!char.IsControl(c))
+                    count++;
+            int perLine = Math.Max(1, (MyPanel.ClientSize.Width - MyVSBar.Width) / cell);
+            BmpWidth = Math.Max(1, Math.Min(count, perLine) * cell);
+            BmpHeight = Math.Max(1, (count + perLine - 1) / perLine * cell);
+            toolStripProgressBar1.Value = 0;
+            toolStripStatusLabel3.Text = "0%";
+            ShowModeAndSize();
         }
 
         /// <summary>
@@ -356,10 +421,17 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void getMakeModeWay(int o) {
+            makeModeWay = o;
+            ShowModeAndSize();
+            SaveSettings();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemHelp_Click(object o, EventArgs p) {
+            MessageBox.Show(this, "1. 在“字符串”框输入字符，或在“文件”框选择文本文件；\n" +
+                "2. 选择字模大小、预览点大小，在“设置”菜单中选择取模方式、预览形状和字体；\n" +
+                "3. 点击“生成”或“反色生成”提取字模；\n" +
+                "4. 在二进制、C语言、汇编页查看结果，保存为文本或导出为头文件、C文件、汇编文件。", "帮助");
         }
 
         /// <summary>
@@ -368,30 +440,45 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MainForm_FormClosing(object o, FormClosingEventArgs p) {
+            if (IsBackgroundWorkerBusy)
+            {
+                p.Cancel = true;
+                ShowMessage(LogMsgType.Warning, "正在处理，请稍候再退出");
+                return;
+            }
+            SaveSettings();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemExit_Click(object o, EventArgs p) {
+            Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemAbout_Click(object o, EventArgs p) {
+            aboutForm = new AboutForm();
+            aboutForm.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemOfficialWebsite_Click(object o, EventArgs p) {
+            OpenWebPage("OfficialWebsite");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemForum_Click(object o, EventArgs p) {
+            OpenWebPage("Forum");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemRegister_Click(object o, EventArgs p) {
+            OpenRegisteredForm();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OpenRegisteredForm() {
+            registeredForm = new RegisteredForm(this);
+            registeredForm.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -400,86 +487,123 @@ namespace DotMatrixTool
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExportBinMatrix_Click(object o, EventArgs p) {
+            ExportMatrix(richTextBoxBin, "头文件(*.h)|*.h|C文件(*.c)|*.c", backgroundWorker3, backgroundWorker4);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExportHexMatrixForCC_Click(object o, EventArgs p) {
+            ExportMatrix(richTextBoxHexForCC, "头文件(*.h)|*.h|C文件(*.c)|*.c", backgroundWorker5, backgroundWorker6);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void buttonClearBinMatrix_Click(object o, EventArgs p) {
+            richTextBoxBin.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnClearHexForCC_Click(object o, EventArgs p) {
+            richTextBoxHexForCC.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonAbout_Click(object o, EventArgs p) {
+            ToolStripMenuItemAbout_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonHelp_Click(object o, EventArgs p) {
+            ToolStripMenuItemHelp_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonWebsite_Click(object o, EventArgs p) {
+            OpenWebPage("OfficialWebsite");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonForum_Click(object o, EventArgs p) {
+            OpenWebPage("Forum");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnImportingToStringTextBox_Click(object o, EventArgs p) {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "文本文件(*.txt)|*.txt|所有文件(*.*)|*.*";
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                ImportText(dialog.FileName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnBrowseFilePath_Click(object o, EventArgs p) {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "文本文件(*.txt)|*.txt|所有文件(*.*)|*.*";
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                textBox2.Text = dialog.FileName;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void buttonFontSetting_Click(object o, EventArgs p) {
+            FontDialog dialog = new FontDialog();
+            dialog.Font = GlobalFont;
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                GlobalFont = dialog.Font;
+                label6.Text = GlobalFont.Name + " " + GlobalFont.SizeInPoints + "pt";
+                SaveSettings();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonImportingToStringTextBox_Click(object o, EventArgs p) {
+            btnImportingToStringTextBox_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonExportBinMatrixToCFile_Click(object o, EventArgs p) {
+            ExportMatrix(richTextBoxBin, "C文件(*.c)|*.c", backgroundWorker4);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonExportBinMatrixToHeaderFile_Click(object o, EventArgs p) {
+            ExportMatrix(richTextBoxBin, "头文件(*.h)|*.h", backgroundWorker3);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonExportHexMatrixToCFile_Click(object o, EventArgs p) {
+            ExportMatrix(richTextBoxHexForCC, "C文件(*.c)|*.c", backgroundWorker6);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonExportHexMatrixToHeaderFile_Click(object o, EventArgs p) {
+            ExportMatrix(richTextBoxHexForCC, "头文件(*.h)|*.h", backgroundWorker5);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonSaveMatrixForCharOrString_Click(object o, EventArgs p) {
+            ExportMatrix(richTextBoxBin, "文本文件(*.txt)|*.txt", backgroundWorkerSaveTxt);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonEffectPreviewShapeSetup_Click(object o, EventArgs p) {
+            effectpreviewshapeset = new EffectPreviewShapeSetForm();
+            if (effectpreviewshapeset.ShowDialog(this) == DialogResult.OK)
+                SaveSettings();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonMakeModeWay_Click(object o, EventArgs p) {
+            makeModeWayForm = new MakeModeWayForm(this, makeModeWay);
+            makeModeWayForm.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonFont_Click(object o, EventArgs p) {
+            buttonFontSetting_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void buttonCreatePath_Click(object o, EventArgs p) {
+            StartExtraction(true, false);
         }
 
         /// <summary>
@@ -488,54 +612,67 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void getEffectPreviewShapeSet(bool o) {
+            sharp = o;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemMakeModeWay_Click(object o, EventArgs p) {
+            toolStripButtonMakeModeWay_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemFont_Click(object o, EventArgs p) {
+            buttonFontSetting_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemEffectPreviewShapeSetup_Click(object o, EventArgs p) {
+            toolStripButtonEffectPreviewShapeSetup_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemImportingToStringTextBox_Click(object o, EventArgs p) {
+            btnImportingToStringTextBox_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemSaveMatrixForCharOrString_Click(object o, EventArgs p) {
+            toolStripButtonSaveMatrixForCharOrString_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemExportBinMatrixToHeaderFile_Click(object o, EventArgs p) {
+            toolStripButtonExportBinMatrixToHeaderFile_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemExportBinMatrixToCFile_Click(object o, EventArgs p) {
+            toolStripButtonExportBinMatrixToCFile_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemExportHexMatrixToHeaderFile_Click(object o, EventArgs p) {
+            toolStripButtonExportHexMatrixToHeaderFile_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemExportHexMatrixToCFile_Click(object o, EventArgs p) {
+            toolStripButtonExportHexMatrixToCFile_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnOppositeCreate_Click(object o, EventArgs p) {
+            StartExtraction(false, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemOpenCalc_Click(object o, EventArgs p) {
+            StartProgram("calc.exe", null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemOpenNotepad_Click(object o, EventArgs p) {
+            StartProgram("notepad.exe", null);
         }
 
         /// <summary>
@@ -544,10 +681,12 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MyVSBar_Scroll(object o, ScrollEventArgs p) {
+            MyPicBox.Top = -p.NewValue;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MyHSBar_Scroll(object o, ScrollEventArgs p) {
+            MyPicBox.Left = -p.NewValue;
         }
 
         /// <summary>
@@ -556,10 +695,22 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorkerSaveTxt_DoWork(object o, DoWorkEventArgs p) {
+            object[] args = (object[])p.Argument;
+            string[] lines = ((string)args[1]).Replace("\r", "").Split('\n');
+            using (StreamWriter writer = new StreamWriter((string)args[0], false, Encoding.Default))
+            {
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    writer.WriteLine(lines[i]);
+                    backgroundWorkerSaveTxt.ReportProgress((i + 1) * 100 / lines.Length);
+                }
+            }
+            p.Result = args[0];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorkerSaveTxt_ProgressChanged(object o, ProgressChangedEventArgs p) {
+            ShowProgress(p.ProgressPercentage);
         }
 
         /// <summary>
@@ -568,70 +719,87 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorkerSaveTxt_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
+            ExportCompleted(p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker1_DoWork(object o, DoWorkEventArgs p) {
+            p.Result = ExtractDotMatrix(backgroundWorker1, (bool)p.Argument);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker1_ProgressChanged(object o, ProgressChangedEventArgs p) {
+            ShowProgress(p.ProgressPercentage);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker1_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
+            ExtractCompleted(p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnOppositeCreatePath_Click(object o, EventArgs p) {
+            StartExtraction(true, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnClearHexForASM_Click(object o, EventArgs p) {
+            richTextBoxHexForASM.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExportHexForASM_Click(object o, EventArgs p) {
+            ExportMatrix(richTextBoxHexForASM, "汇编文件(*.asm)|*.asm", backgroundWorker7);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void 提取字符串字模ToolStripMenuItem_Click(object o, EventArgs p) {
+            StartExtraction(false, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void 提取文件字模ToolStripMenuItem_Click(object o, EventArgs p) {
+            StartExtraction(true, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void 反色提取字符串字模ToolStripMenuItem_Click(object o, EventArgs p) {
+            StartExtraction(false, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void 反色提取文件字模ToolStripMenuItem_Click(object o, EventArgs p) {
+            StartExtraction(true, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButton1_Click(object o, EventArgs p) {
+            StartExtraction(false, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButton2_Click(object o, EventArgs p) {
+            StartExtraction(true, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonOppositeCreatePath_Click(object o, EventArgs p) {
+            StartExtraction(true, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonColorINV_Click(object o, EventArgs p) {
+            StartExtraction(false, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItemExportHexForASM_Click(object o, EventArgs p) {
+            btnExportHexForASM_Click(o, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripButtonExportHexForASM_Click(object o, EventArgs p) {
+            btnExportHexForASM_Click(o, p);
         }
 
         /// <summary>
@@ -639,66 +807,88 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void timer1_Tick(object o, EventArgs p) {
+            paintX -= 2;
+            if (paintX < -TextRenderer.MeasureText(ScrollingText(), toolStripStatusLabel4.Font).Width)
+                paintX = toolStripStatusLabel4.Width;
+            toolStripStatusLabel4.Invalidate();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripStatusLabel4_Click(object o, EventArgs p) {
+            OpenWebPage("OfficialWebsite");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker2_DoWork(object o, DoWorkEventArgs p) {
+            p.Result = ExtractDotMatrix(backgroundWorker2, (bool)p.Argument);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker2_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
+            ExtractCompleted(p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripStatusLabel5_Click(object o, EventArgs p) {
+            if (!IsFairUse)
+                OpenRegisteredForm();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker3_DoWork(object o, DoWorkEventArgs p) {
+            WriteMatrixFile(p, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker4_DoWork(object o, DoWorkEventArgs p) {
+            WriteMatrixFile(p, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker5_DoWork(object o, DoWorkEventArgs p) {
+            WriteMatrixFile(p, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker6_DoWork(object o, DoWorkEventArgs p) {
+            WriteMatrixFile(p, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker7_DoWork(object o, DoWorkEventArgs p) {
+            WriteMatrixFile(p, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker3_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
+            ExportCompleted(p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker4_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
+            ExportCompleted(p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker6_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
+            ExportCompleted(p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker5_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
+            ExportCompleted(p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker7_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
+            ExportCompleted(p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MainForm_Resize(object o, EventArgs p) {
+            SetScrollRange(MyHSBar, MyPicBox.Width - (MyPanel.ClientSize.Width - MyVSBar.Width));
+            SetScrollRange(MyVSBar, MyPicBox.Height - (MyPanel.ClientSize.Height - MyHSBar.Height));
+            MyPicBox.Location = new Point(-MyHSBar.Value, -MyVSBar.Value);
         }
 
         /// <summary>
@@ -707,14 +897,21 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripStatusLabel4_Paint(object o, PaintEventArgs p) {
+            GraphicsState state = p.Graphics.Save();
+            p.Graphics.SetClip(new Rectangle(0, 0, toolStripStatusLabel4.Width, toolStripStatusLabel4.Height));
+            p.Graphics.DrawString(ScrollingText(), toolStripStatusLabel4.Font, Brushes.Blue, paintX, 3);
+            p.Graphics.Restore(state);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void timer2_Tick(object o, EventArgs p) {
+            if (!IsFairUse)
+                toolStripStatusLabel5.ForeColor = toolStripStatusLabel5.ForeColor == Color.Red ? Color.Black : Color.Red;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void linkLabel1_LinkClicked(object o, LinkLabelLinkClickedEventArgs p) {
+            OpenWebPage("OfficialWebsite");
         }
 
         /// <summary>
@@ -724,6 +921,9 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool o) {
+            if (o && components != null)
+                components.Dispose();
+            base.Dispose(o);
         }
 
         /// <summary>
@@ -732,6 +932,713 @@ namespace DotMatrixTool
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent() {
+            components = new Container();
+            menuStrip = new MenuStrip();
+            文件FToolStripMenuItem = new ToolStripMenuItem();
+            toolStripMenuItemImportingToStringTextBox = new ToolStripMenuItem();
+            toolStripMenuItemSaveMatrixForCharOrString = new ToolStripMenuItem();
+            toolStripMenuItemExportBinMatrixToHeaderFile = new ToolStripMenuItem();
+            toolStripMenuItemExportBinMatrixToCFile = new ToolStripMenuItem();
+            toolStripMenuItemExportHexMatrixToHeaderFile = new ToolStripMenuItem();
+            toolStripMenuItemExportHexMatrixToCFile = new ToolStripMenuItem();
+            toolStripMenuItemExportHexForASM = new ToolStripMenuItem();
+            ToolStripMenuItemExit = new ToolStripMenuItem();
+            toolStripMenuItem2 = new ToolStripMenuItem();
+            提取字符串字模ToolStripMenuItem = new ToolStripMenuItem();
+            提取文件字模ToolStripMenuItem = new ToolStripMenuItem();
+            反色提取字符串字模ToolStripMenuItem = new ToolStripMenuItem();
+            反色提取文件字模ToolStripMenuItem = new ToolStripMenuItem();
+            SetupToolStripMenuItem = new ToolStripMenuItem();
+            toolStripMenuItemEffectPreviewShapeSetup = new ToolStripMenuItem();
+            toolStripMenuItemMakeModeWay = new ToolStripMenuItem();
+            toolStripMenuItemFont = new ToolStripMenuItem();
+            toolStripMenuItem1 = new ToolStripMenuItem();
+            ToolStripMenuItemOpenCalc = new ToolStripMenuItem();
+            ToolStripMenuItemOpenNotepad = new ToolStripMenuItem();
+            HelpToolStripMenuItem = new ToolStripMenuItem();
+            ToolStripMenuItemHelp = new ToolStripMenuItem();
+            toolStripMenuItemOfficialWebsite = new ToolStripMenuItem();
+            toolStripMenuItemForum = new ToolStripMenuItem();
+            ToolStripMenuItemRegister = new ToolStripMenuItem();
+            ToolStripMenuItemAbout = new ToolStripMenuItem();
+            toolStrip = new ToolStrip();
+            toolStripButtonImportingToStringTextBox = new ToolStripButton();
+            toolStripButtonSaveMatrixForCharOrString = new ToolStripButton();
+            toolStripButtonExportBinMatrixToHeaderFile = new ToolStripButton();
+            toolStripButtonExportBinMatrixToCFile = new ToolStripButton();
+            toolStripButtonExportHexMatrixToHeaderFile = new ToolStripButton();
+            toolStripButtonExportHexMatrixToCFile = new ToolStripButton();
+            toolStripButtonExportHexForASM = new ToolStripButton();
+            toolStripSeparator1 = new ToolStripSeparator();
+            toolStripButton1 = new ToolStripButton();
+            toolStripButtonColorINV = new ToolStripButton();
+            toolStripButton2 = new ToolStripButton();
+            toolStripButtonOppositeCreatePath = new ToolStripButton();
+            toolStripSeparator2 = new ToolStripSeparator();
+            toolStripButtonEffectPreviewShapeSetup = new ToolStripButton();
+            toolStripButtonMakeModeWay = new ToolStripButton();
+            toolStripButtonFont = new ToolStripButton();
+            toolStripSeparator3 = new ToolStripSeparator();
+            toolStripButtonWebsite = new ToolStripButton();
+            toolStripButtonForum = new ToolStripButton();
+            toolStripSeparator4 = new ToolStripSeparator();
+            toolStripButtonHelp = new ToolStripButton();
+            toolStripButtonAbout = new ToolStripButton();
+            toolStripSeparator5 = new ToolStripSeparator();
+            groupBox1 = new GroupBox();
+            label1 = new Label();
+            textBox1 = new TextBox();
+            buttonCreate = new Button();
+            btnOppositeCreate = new Button();
+            btnImportingToStringTextBox = new Button();
+            label2 = new Label();
+            textBox2 = new TextBox();
+            btnBrowseFilePath = new Button();
+            buttonCreatePath = new Button();
+            btnOppositeCreatePath = new Button();
+            label4 = new Label();
+            comboBoxcharWidthHeight = new ComboBox();
+            label5 = new Label();
+            comboBoxDotMatrixParticleSize = new ComboBox();
+            buttonFontSetting = new Button();
+            label6 = new Label();
+            linkLabel1 = new LinkLabel();
+            tabControl1 = new TabControl();
+            tabPage1 = new TabPage();
+            richTextBoxBin = new RichTextBox();
+            btnExportBinMatrix = new Button();
+            buttonClearBinMatrix = new Button();
+            tabPage2 = new TabPage();
+            richTextBoxHexForCC = new RichTextBox();
+            btnExportHexMatrixForCC = new Button();
+            btnClearHexForCC = new Button();
+            tabPage3 = new TabPage();
+            richTextBoxHexForASM = new RichTextBox();
+            btnExportHexForASM = new Button();
+            btnClearHexForASM = new Button();
+            MyPanel = new Panel();
+            MyPicBox = new PictureBox();
+            MyHSBar = new HScrollBar();
+            MyVSBar = new VScrollBar();
+            statusStrip = new StatusStrip();
+            toolStripStatusLabel1 = new ToolStripStatusLabel();
+            toolStripProgressBar1 = new ToolStripProgressBar();
+            toolStripStatusLabel3 = new ToolStripStatusLabel();
+            toolStripStatusLabel2 = new ToolStripStatusLabel();
+            toolStripStatusLabel4 = new ToolStripStatusLabel();
+            toolStripStatusLabel5 = new ToolStripStatusLabel();
+            timer1 = new System.Windows.Forms.Timer(components);
+            timer2 = new System.Windows.Forms.Timer(components);
+            timer3 = new System.Windows.Forms.Timer(components);
+            backgroundWorkerSaveTxt = new BackgroundWorker();
+            backgroundWorker1 = new BackgroundWorker();
+            backgroundWorker2 = new BackgroundWorker();
+            backgroundWorker3 = new BackgroundWorker();
+            backgroundWorker4 = new BackgroundWorker();
+            backgroundWorker5 = new BackgroundWorker();
+            backgroundWorker6 = new BackgroundWorker();
+            backgroundWorker7 = new BackgroundWorker();
+            menuStrip.SuspendLayout();
+            toolStrip.SuspendLayout();
+            groupBox1.SuspendLayout();
+            tabControl1.SuspendLayout();
+            MyPanel.SuspendLayout();
+            statusStrip.SuspendLayout();
+            SuspendLayout();
+            //
+            // menuStrip
+            //
+            menuStrip.Items.AddRange(new ToolStripItem[] { 文件FToolStripMenuItem, toolStripMenuItem2, SetupToolStripMenuItem, toolStripMenuItem1, HelpToolStripMenuItem });
+            文件FToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { toolStripMenuItemImportingToStringTextBox, toolStripMenuItemSaveMatrixForCharOrString, toolStripMenuItemExportBinMatrixToHeaderFile, toolStripMenuItemExportBinMatrixToCFile, toolStripMenuItemExportHexMatrixToHeaderFile, toolStripMenuItemExportHexMatrixToCFile, toolStripMenuItemExportHexForASM, ToolStripMenuItemExit });
+            文件FToolStripMenuItem.Text = "文件(&F)";
+            toolStripMenuItemImportingToStringTextBox.Text = "导入文本";
+            toolStripMenuItemImportingToStringTextBox.Click += new EventHandler(toolStripMenuItemImportingToStringTextBox_Click);
+            toolStripMenuItemSaveMatrixForCharOrString.Text = "保存字模";
+            toolStripMenuItemSaveMatrixForCharOrString.Click += new EventHandler(toolStripMenuItemSaveMatrixForCharOrString_Click);
+            toolStripMenuItemExportBinMatrixToHeaderFile.Text = "二进制点阵导出为头文件";
+            toolStripMenuItemExportBinMatrixToHeaderFile.Click += new EventHandler(toolStripMenuItemExportBinMatrixToHeaderFile_Click);
+            toolStripMenuItemExportBinMatrixToCFile.Text = "二进制点阵导出为C文件";
+            toolStripMenuItemExportBinMatrixToCFile.Click += new EventHandler(toolStripMenuItemExportBinMatrixToCFile_Click);
+            toolStripMenuItemExportHexMatrixToHeaderFile.Text = "十六进制点阵导出为头文件";
+            toolStripMenuItemExportHexMatrixToHeaderFile.Click += new EventHandler(toolStripMenuItemExportHexMatrixToHeaderFile_Click);
+            toolStripMenuItemExportHexMatrixToCFile.Text = "十六进制点阵导出为C文件";
+            toolStripMenuItemExportHexMatrixToCFile.Click += new EventHandler(toolStripMenuItemExportHexMatrixToCFile_Click);
+            toolStripMenuItemExportHexForASM.Text = "导出汇编文件";
+            toolStripMenuItemExportHexForASM.Click += new EventHandler(toolStripMenuItemExportHexForASM_Click);
+            ToolStripMenuItemExit.Text = "退出";
+            ToolStripMenuItemExit.Click += new EventHandler(ToolStripMenuItemExit_Click);
+            toolStripMenuItem2.DropDownItems.AddRange(new ToolStripItem[] { 提取字符串字模ToolStripMenuItem, 提取文件字模ToolStripMenuItem, 反色提取字符串字模ToolStripMenuItem, 反色提取文件字模ToolStripMenuItem });
+            toolStripMenuItem2.Text = "取模(&M)";
+            提取字符串字模ToolStripMenuItem.Text = "提取字符串字模";
+            提取字符串字模ToolStripMenuItem.Click += new EventHandler(提取字符串字模ToolStripMenuItem_Click);
+            提取文件字模ToolStripMenuItem.Text = "提取文件字模";
+            提取文件字模ToolStripMenuItem.Click += new EventHandler(提取文件字模ToolStripMenuItem_Click);
+            反色提取字符串字模ToolStripMenuItem.Text = "反色提取字符串字模";
+            反色提取字符串字模ToolStripMenuItem.Click += new EventHandler(反色提取字符串字模ToolStripMenuItem_Click);
+            反色提取文件字模ToolStripMenuItem.Text = "反色提取文件字模";
+            反色提取文件字模ToolStripMenuItem.Click += new EventHandler(反色提取文件字模ToolStripMenuItem_Click);
+            SetupToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { toolStripMenuItemEffectPreviewShapeSetup, toolStripMenuItemMakeModeWay, toolStripMenuItemFont });
+            SetupToolStripMenuItem.Text = "设置(&S)";
+            toolStripMenuItemEffectPreviewShapeSetup.Text = "效果预览形状";
+            toolStripMenuItemEffectPreviewShapeSetup.Click += new EventHandler(toolStripMenuItemEffectPreviewShapeSetup_Click);
+            toolStripMenuItemMakeModeWay.Text = "取模方式";
+            toolStripMenuItemMakeModeWay.Click += new EventHandler(toolStripMenuItemMakeModeWay_Click);
+            toolStripMenuItemFont.Text = "字体";
+            toolStripMenuItemFont.Click += new EventHandler(toolStripMenuItemFont_Click);
+            toolStripMenuItem1.DropDownItems.AddRange(new ToolStripItem[] { ToolStripMenuItemOpenCalc, ToolStripMenuItemOpenNotepad });
+            toolStripMenuItem1.Text = "工具(&T)";
+            ToolStripMenuItemOpenCalc.Text = "计算器";
+            ToolStripMenuItemOpenCalc.Click += new EventHandler(ToolStripMenuItemOpenCalc_Click);
+            ToolStripMenuItemOpenNotepad.Text = "记事本";
+            ToolStripMenuItemOpenNotepad.Click += new EventHandler(ToolStripMenuItemOpenNotepad_Click);
+            HelpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { ToolStripMenuItemHelp, toolStripMenuItemOfficialWebsite, toolStripMenuItemForum, ToolStripMenuItemRegister, ToolStripMenuItemAbout });
+            HelpToolStripMenuItem.Text = "帮助(&H)";
+            ToolStripMenuItemHelp.Text = "帮助";
+            ToolStripMenuItemHelp.Click += new EventHandler(ToolStripMenuItemHelp_Click);
+            toolStripMenuItemOfficialWebsite.Text = "官方网站";
+            toolStripMenuItemOfficialWebsite.Click += new EventHandler(toolStripMenuItemOfficialWebsite_Click);
+            toolStripMenuItemForum.Text = "论坛";
+            toolStripMenuItemForum.Click += new EventHandler(toolStripMenuItemForum_Click);
+            ToolStripMenuItemRegister.Text = "注册";
+            ToolStripMenuItemRegister.Click += new EventHandler(ToolStripMenuItemRegister_Click);
+            ToolStripMenuItemAbout.Text = "关于";
+            ToolStripMenuItemAbout.Click += new EventHandler(ToolStripMenuItemAbout_Click);
+            //
+            // toolStrip
+            //
+            toolStrip.Items.AddRange(new ToolStripItem[] { toolStripButtonImportingToStringTextBox, toolStripButtonSaveMatrixForCharOrString, toolStripButtonExportBinMatrixToHeaderFile, toolStripButtonExportBinMatrixToCFile, toolStripButtonExportHexMatrixToHeaderFile, toolStripButtonExportHexMatrixToCFile, toolStripButtonExportHexForASM, toolStripSeparator1, toolStripButton1, toolStripButtonColorINV, toolStripButton2, toolStripButtonOppositeCreatePath, toolStripSeparator2, toolStripButtonEffectPreviewShapeSetup, toolStripButtonMakeModeWay, toolStripButtonFont, toolStripSeparator3, toolStripButtonWebsite, toolStripButtonForum, toolStripSeparator4, toolStripButtonHelp, toolStripButtonAbout, toolStripSeparator5 });
+            toolStripButtonImportingToStringTextBox.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonImportingToStringTextBox.Text = "导入";
+            toolStripButtonImportingToStringTextBox.Click += new EventHandler(toolStripButtonImportingToStringTextBox_Click);
+            toolStripButtonSaveMatrixForCharOrString.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonSaveMatrixForCharOrString.Text = "保存";
+            toolStripButtonSaveMatrixForCharOrString.Click += new EventHandler(toolStripButtonSaveMatrixForCharOrString_Click);
+            toolStripButtonExportBinMatrixToHeaderFile.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonExportBinMatrixToHeaderFile.Text = "Bin→.h";
+            toolStripButtonExportBinMatrixToHeaderFile.Click += new EventHandler(toolStripButtonExportBinMatrixToHeaderFile_Click);
+            toolStripButtonExportBinMatrixToCFile.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonExportBinMatrixToCFile.Text = "Bin→.c";
+            toolStripButtonExportBinMatrixToCFile.Click += new EventHandler(toolStripButtonExportBinMatrixToCFile_Click);
+            toolStripButtonExportHexMatrixToHeaderFile.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonExportHexMatrixToHeaderFile.Text = "Hex→.h";
+            toolStripButtonExportHexMatrixToHeaderFile.Click += new EventHandler(toolStripButtonExportHexMatrixToHeaderFile_Click);
+            toolStripButtonExportHexMatrixToCFile.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonExportHexMatrixToCFile.Text = "Hex→.c";
+            toolStripButtonExportHexMatrixToCFile.Click += new EventHandler(toolStripButtonExportHexMatrixToCFile_Click);
+            toolStripButtonExportHexForASM.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonExportHexForASM.Text = "ASM";
+            toolStripButtonExportHexForASM.Click += new EventHandler(toolStripButtonExportHexForASM_Click);
+            toolStripButton1.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButton1.Text = "提取字符串";
+            toolStripButton1.Click += new EventHandler(toolStripButton1_Click);
+            toolStripButtonColorINV.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonColorINV.Text = "反色提取字符串";
+            toolStripButtonColorINV.Click += new EventHandler(toolStripButtonColorINV_Click);
+            toolStripButton2.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButton2.Text = "提取文件";
+            toolStripButton2.Click += new EventHandler(toolStripButton2_Click);
+            toolStripButtonOppositeCreatePath.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonOppositeCreatePath.Text = "反色提取文件";
+            toolStripButtonOppositeCreatePath.Click += new EventHandler(toolStripButtonOppositeCreatePath_Click);
+            toolStripButtonEffectPreviewShapeSetup.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonEffectPreviewShapeSetup.Text = "预览形状";
+            toolStripButtonEffectPreviewShapeSetup.Click += new EventHandler(toolStripButtonEffectPreviewShapeSetup_Click);
+            toolStripButtonMakeModeWay.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonMakeModeWay.Text = "取模方式";
+            toolStripButtonMakeModeWay.Click += new EventHandler(toolStripButtonMakeModeWay_Click);
+            toolStripButtonFont.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonFont.Text = "字体";
+            toolStripButtonFont.Click += new EventHandler(toolStripButtonFont_Click);
+            toolStripButtonWebsite.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonWebsite.Text = "官网";
+            toolStripButtonWebsite.Click += new EventHandler(toolStripButtonWebsite_Click);
+            toolStripButtonForum.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonForum.Text = "论坛";
+            toolStripButtonForum.Click += new EventHandler(toolStripButtonForum_Click);
+            toolStripButtonHelp.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonHelp.Text = "帮助";
+            toolStripButtonHelp.Click += new EventHandler(toolStripButtonHelp_Click);
+            toolStripButtonAbout.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            toolStripButtonAbout.Text = "关于";
+            toolStripButtonAbout.Click += new EventHandler(toolStripButtonAbout_Click);
+            //
+            // groupBox1
+            //
+            groupBox1.Controls.AddRange(new Control[] { label1, textBox1, buttonCreate, btnOppositeCreate, btnImportingToStringTextBox, label2, textBox2, btnBrowseFilePath, buttonCreatePath, btnOppositeCreatePath, label4, comboBoxcharWidthHeight, label5, comboBoxDotMatrixParticleSize, buttonFontSetting, label6 });
+            groupBox1.Location = new Point(8, 56);
+            groupBox1.Size = new Size(360, 235);
+            groupBox1.Text = "字符";
+            label1.Location = new Point(10, 25);
+            label1.Size = new Size(60, 20);
+            label1.Text = "字符串：";
+            textBox1.Location = new Point(75, 22);
+            textBox1.Size = new Size(270, 21);
+            buttonCreate.Location = new Point(75, 50);
+            buttonCreate.Size = new Size(75, 25);
+            buttonCreate.Text = "生成";
+            buttonCreate.Click += new EventHandler(buttonCreate_Click);
+            btnOppositeCreate.Location = new Point(160, 50);
+            btnOppositeCreate.Size = new Size(90, 25);
+            btnOppositeCreate.Text = "反色生成";
+            btnOppositeCreate.Click += new EventHandler(btnOppositeCreate_Click);
+            btnImportingToStringTextBox.Location = new Point(260, 50);
+            btnImportingToStringTextBox.Size = new Size(75, 25);
+            btnImportingToStringTextBox.Text = "导入";
+            btnImportingToStringTextBox.Click += new EventHandler(btnImportingToStringTextBox_Click);
+            label2.Location = new Point(10, 93);
+            label2.Size = new Size(60, 20);
+            label2.Text = "文件：";
+            textBox2.Location = new Point(75, 90);
+            textBox2.Size = new Size(190, 21);
+            btnBrowseFilePath.Location = new Point(270, 88);
+            btnBrowseFilePath.Size = new Size(75, 25);
+            btnBrowseFilePath.Text = "浏览";
+            btnBrowseFilePath.Click += new EventHandler(btnBrowseFilePath_Click);
+            buttonCreatePath.Location = new Point(75, 118);
+            buttonCreatePath.Size = new Size(75, 25);
+            buttonCreatePath.Text = "生成";
+            buttonCreatePath.Click += new EventHandler(buttonCreatePath_Click);
+            btnOppositeCreatePath.Location = new Point(160, 118);
+            btnOppositeCreatePath.Size = new Size(90, 25);
+            btnOppositeCreatePath.Text = "反色生成";
+            btnOppositeCreatePath.Click += new EventHandler(btnOppositeCreatePath_Click);
+            label4.Location = new Point(10, 160);
+            label4.Size = new Size(70, 20);
+            label4.Text = "字模大小：";
+            comboBoxcharWidthHeight.Location = new Point(85, 157);
+            comboBoxcharWidthHeight.Size = new Size(90, 21);
+            label5.Location = new Point(185, 160);
+            label5.Size = new Size(60, 20);
+            label5.Text = "点大小：";
+            comboBoxDotMatrixParticleSize.Location = new Point(250, 157);
+            comboBoxDotMatrixParticleSize.Size = new Size(60, 21);
+            buttonFontSetting.Location = new Point(10, 195);
+            buttonFontSetting.Size = new Size(75, 25);
+            buttonFontSetting.Text = "字体";
+            buttonFontSetting.Click += new EventHandler(buttonFontSetting_Click);
+            label6.Location = new Point(95, 200);
+            label6.Size = new Size(250, 20);
+            comboBoxcharWidthHeight.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboBoxcharWidthHeight.Items.AddRange(new object[] { "12x12", "16x16", "24x24", "32x32", "48x48", "64x64" });
+            comboBoxDotMatrixParticleSize.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboBoxDotMatrixParticleSize.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8" });
+            //
+            // linkLabel1
+            //
+            linkLabel1.Location = new Point(12, 300);
+            linkLabel1.Size = new Size(350, 20);
+            linkLabel1.Text = ConfigurationManager.AppSettings["OfficialWebsite"];
+            linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel1_LinkClicked);
+            //
+            // tabControl1
+            //
+            tabControl1.Controls.AddRange(new Control[] { tabPage1, tabPage2, tabPage3 });
+            tabControl1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            tabControl1.Location = new Point(376, 56);
+            tabControl1.Size = new Size(816, 300);
+            tabPage1.Controls.AddRange(new Control[] { richTextBoxBin, btnExportBinMatrix, buttonClearBinMatrix });
+            tabPage1.Text = "二进制";
+            richTextBoxBin.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            richTextBoxBin.Font = new Font(FontFamily.GenericMonospace, 9F);
+            richTextBoxBin.Location = new Point(3, 3);
+            richTextBoxBin.Size = new Size(800, 232);
+            btnExportBinMatrix.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnExportBinMatrix.Location = new Point(640, 240);
+            btnExportBinMatrix.Size = new Size(75, 25);
+            btnExportBinMatrix.Text = "导出";
+            btnExportBinMatrix.Click += new EventHandler(btnExportBinMatrix_Click);
+            buttonClearBinMatrix.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            buttonClearBinMatrix.Location = new Point(722, 240);
+            buttonClearBinMatrix.Size = new Size(75, 25);
+            buttonClearBinMatrix.Text = "清空";
+            buttonClearBinMatrix.Click += new EventHandler(buttonClearBinMatrix_Click);
+            tabPage2.Controls.AddRange(new Control[] { richTextBoxHexForCC, btnExportHexMatrixForCC, btnClearHexForCC });
+            tabPage2.Text = "C语言";
+            richTextBoxHexForCC.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            richTextBoxHexForCC.Font = new Font(FontFamily.GenericMonospace, 9F);
+            richTextBoxHexForCC.Location = new Point(3, 3);
+            richTextBoxHexForCC.Size = new Size(800, 232);
+            btnExportHexMatrixForCC.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnExportHexMatrixForCC.Location = new Point(640, 240);
+            btnExportHexMatrixForCC.Size = new Size(75, 25);
+            btnExportHexMatrixForCC.Text = "导出";
+            btnExportHexMatrixForCC.Click += new EventHandler(btnExportHexMatrixForCC_Click);
+            btnClearHexForCC.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnClearHexForCC.Location = new Point(722, 240);
+            btnClearHexForCC.Size = new Size(75, 25);
+            btnClearHexForCC.Text = "清空";
+            btnClearHexForCC.Click += new EventHandler(btnClearHexForCC_Click);
+            tabPage3.Controls.AddRange(new Control[] { richTextBoxHexForASM, btnExportHexForASM, btnClearHexForASM });
+            tabPage3.Text = "汇编";
+            richTextBoxHexForASM.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            richTextBoxHexForASM.Font = new Font(FontFamily.GenericMonospace, 9F);
+            richTextBoxHexForASM.Location = new Point(3, 3);
+            richTextBoxHexForASM.Size = new Size(800, 232);
+            btnExportHexForASM.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnExportHexForASM.Location = new Point(640, 240);
+            btnExportHexForASM.Size = new Size(75, 25);
+            btnExportHexForASM.Text = "导出";
+            btnExportHexForASM.Click += new EventHandler(btnExportHexForASM_Click);
+            btnClearHexForASM.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnClearHexForASM.Location = new Point(722, 240);
+            btnClearHexForASM.Size = new Size(75, 25);
+            btnClearHexForASM.Text = "清空";
+            btnClearHexForASM.Click += new EventHandler(btnClearHexForASM_Click);
+            //
+            // MyPanel
+            //
+            MyPanel.Controls.AddRange(new Control[] { MyPicBox, MyHSBar, MyVSBar });
+            MyPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            MyPanel.BorderStyle = BorderStyle.FixedSingle;
+            MyPanel.Location = new Point(8, 362);
+            MyPanel.Size = new Size(1184, 282);
+            MyPicBox.Location = new Point(0, 0);
+            MyPicBox.Size = new Size(1, 1);
+            MyHSBar.Dock = DockStyle.Bottom;
+            MyHSBar.LargeChange = 32;
+            MyHSBar.Scroll += new ScrollEventHandler(MyHSBar_Scroll);
+            MyVSBar.Dock = DockStyle.Right;
+            MyVSBar.LargeChange = 32;
+            MyVSBar.Scroll += new ScrollEventHandler(MyVSBar_Scroll);
+            //
+            // statusStrip
+            //
+            statusStrip.Items.AddRange(new ToolStripItem[] { toolStripStatusLabel1, toolStripProgressBar1, toolStripStatusLabel3, toolStripStatusLabel2, toolStripStatusLabel4, toolStripStatusLabel5 });
+            toolStripStatusLabel1.Spring = true;
+            toolStripStatusLabel1.TextAlign = ContentAlignment.MiddleLeft;
+            toolStripStatusLabel3.Text = "0%";
+            toolStripStatusLabel4.AutoSize = false;
+            toolStripStatusLabel4.Size = new Size(260, 17);
+            toolStripStatusLabel4.Click += new EventHandler(toolStripStatusLabel4_Click);
+            toolStripStatusLabel4.Paint += new PaintEventHandler(toolStripStatusLabel4_Paint);
+            toolStripStatusLabel5.Click += new EventHandler(toolStripStatusLabel5_Click);
+            //
+            // timers and workers
+            //
+            timer1.Interval = 100;
+            timer1.Tick += new EventHandler(timer1_Tick);
+            timer2.Interval = 500;
+            timer2.Tick += new EventHandler(timer2_Tick);
+            timer3.Interval = 100;
+            timer3.Tick += new EventHandler(timer3_Tick);
+            backgroundWorkerSaveTxt.WorkerReportsProgress = true;
+            backgroundWorkerSaveTxt.ProgressChanged += new ProgressChangedEventHandler(backgroundWorkerSaveTxt_ProgressChanged);
+            backgroundWorkerSaveTxt.DoWork += new DoWorkEventHandler(backgroundWorkerSaveTxt_DoWork);
+            backgroundWorkerSaveTxt.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorkerSaveTxt_RunWorkerCompleted);
+            backgroundWorker1.WorkerReportsProgress = true;
+            backgroundWorker1.ProgressChanged += new ProgressChangedEventHandler(backgroundWorker1_ProgressChanged);
+            backgroundWorker1.DoWork += new DoWorkEventHandler(backgroundWorker1_DoWork);
+            backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker1_RunWorkerCompleted);
+            backgroundWorker2.DoWork += new DoWorkEventHandler(backgroundWorker2_DoWork);
+            backgroundWorker2.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker2_RunWorkerCompleted);
+            backgroundWorker3.DoWork += new DoWorkEventHandler(backgroundWorker3_DoWork);
+            backgroundWorker3.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker3_RunWorkerCompleted);
+            backgroundWorker4.DoWork += new DoWorkEventHandler(backgroundWorker4_DoWork);
+            backgroundWorker4.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker4_RunWorkerCompleted);
+            backgroundWorker5.DoWork += new DoWorkEventHandler(backgroundWorker5_DoWork);
+            backgroundWorker5.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker5_RunWorkerCompleted);
+            backgroundWorker6.DoWork += new DoWorkEventHandler(backgroundWorker6_DoWork);
+            backgroundWorker6.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker6_RunWorkerCompleted);
+            backgroundWorker7.DoWork += new DoWorkEventHandler(backgroundWorker7_DoWork);
+            backgroundWorker7.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker7_RunWorkerCompleted);
+            //
+            // MainForm
+            //
+            ClientSize = new Size(1200, 672);
+            Controls.AddRange(new Control[] { groupBox1, linkLabel1, tabControl1, MyPanel, toolStrip, menuStrip, statusStrip });
+            MainMenuStrip = menuStrip;
+            Text = "DotMatrixTool";
+            Load += new EventHandler(MainForm_Load);
+            FormClosing += new FormClosingEventHandler(MainForm_FormClosing);
+            Resize += new EventHandler(MainForm_Resize);
+            menuStrip.ResumeLayout(false);
+            menuStrip.PerformLayout();
+            toolStrip.ResumeLayout(false);
+            toolStrip.PerformLayout();
+            groupBox1.ResumeLayout(false);
+            groupBox1.PerformLayout();
+            tabControl1.ResumeLayout(false);
+            MyPanel.ResumeLayout(false);
+            statusStrip.ResumeLayout(false);
+            statusStrip.PerformLayout();
+            ResumeLayout(false);
+            PerformLayout();
+        }
+        /// <summary>
+        /// Writes a message into the status bar in the colour of its type.
+        /// </summary>
+        private void ShowMessage(LogMsgType type, string msg)
+        {
+            toolStripStatusLabel1.ForeColor = LogMsgTypeColor[(int)type];
+            toolStripStatusLabel1.Text = msg;
+        }
+
+        private void ShowProgress(int percent)
+        {
+            toolStripProgressBar1.Value = percent;
+            toolStripStatusLabel3.Text = percent + "%";
+        }
+
+        private void ShowModeAndSize()
+        {
+            toolStripStatusLabel2.Text = "取模方式：" + makeModeWay + "  字模：" + comboBoxcharWidthHeight.Text;
+        }
+
+        private string ScrollingText()
+        {
+            return ThisSoftName + " " + ThisSoftVersion + "  " + ConfigurationManager.AppSettings["OfficialWebsite"];
+        }
+
+        private void OpenWebPage(string key)
+        {
+            StartProgram("explorer.exe", ConfigurationManager.AppSettings[key]);
+        }
+
+        private void StartProgram(string fileName, string arguments)
+        {
+            try
+            {
+                if (arguments == null)
+                    Process.Start(fileName);
+                else
+                    Process.Start(fileName, arguments);
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(LogMsgType.Error, "无法启动 " + fileName + "：" + ex.Message);
+            }
+        }
+
+        private void ImportText(string path)
+        {
+            try
+            {
+                textBox1.Text = File.ReadAllText(path, Encoding.Default);
+                ShowMessage(LogMsgType.Normal, "已导入 " + path);
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(LogMsgType.Error, "导入失败：" + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Checks the guards of every extraction, reads the string or the file and starts the
+        /// worker: the file on backgroundWorker1 with progress, the string on backgroundWorker2.
+        /// </summary>
+        private void StartExtraction(bool fromFile, bool inverted)
+        {
+            if (IsBackgroundWorkerBusy)
+            {
+                ShowMessage(LogMsgType.Warning, "正在处理，请稍候");
+                return;
+            }
+            if (fromFile)
+            {
+                if (textBox2.Text == "")
+                {
+                    ShowMessage(LogMsgType.Warning, "请先选择文件");
+                    return;
+                }
+                if (!File.Exists(textBox2.Text))
+                {
+                    ShowMessage(LogMsgType.Error, "文件不存在：" + textBox2.Text);
+                    return;
+                }
+                ContentStr = File.ReadAllText(textBox2.Text, Encoding.Default);
+            }
+            else
+            {
+                if (textBox1.Text == "")
+                {
+                    ShowMessage(LogMsgType.Warning, "请先输入字符串");
+                    return;
+                }
+                ContentStr = textBox1.Text;
+            }
+            ParameterReset();
+            IsBackgroundWorkerBusy = true;
+            if (fromFile)
+            {
+                backgroundWorker1.RunWorkerAsync(inverted);
+            }
+            else
+            {
+                timer3.Start();
+                backgroundWorker2.RunWorkerAsync(inverted);
+            }
+        }
+
+        /// <summary>
+        /// Runs on a worker: draws each character of ContentStr into a ContentSize square, samples
+        /// it, reshapes it in makeModeWay and returns the binary, C and assembler texts; the
+        /// unreshaped glyphs go into GlobalBmp. It touches no control.
+        /// </summary>
+        private string[] ExtractDotMatrix(BackgroundWorker worker, bool inverted)
+        {
+            int bytes = (ContentSize + 4) / 8;
+            int cell = ContentSize * DotMatrixParticleSize;
+            int perLine = Math.Max(1, BmpWidth / cell);
+            int index = 0;
+            StringBuilder bin = new StringBuilder();
+            StringBuilder cc = new StringBuilder();
+            StringBuilder asm = new StringBuilder();
+            GlobalBmp = new Bitmap(BmpWidth, BmpHeight);
+            using (Graphics preview = Graphics.FromImage(GlobalBmp))
+            using (SolidBrush dot = new SolidBrush(color[1]))
+            using (Font font = new Font(GlobalFont.FontFamily, ContentSize, GlobalFont.Style, GraphicsUnit.Pixel))
+            using (Bitmap glyph = new Bitmap(ContentSize, ContentSize))
+            using (Graphics g = Graphics.FromImage(glyph))
+            {
+                preview.Clear(color[0]);
+                g.TextRenderingHint = TextRenderingHint.SingleBitPerPixelGridFit;
+                for (int n = 0; n < ContentStr.Length; n++)
+                {
+                    char c = ContentStr[n];
+                    if (worker.WorkerReportsProgress)
+                        worker.ReportProgress((n + 1) * 100 / ContentStr.Length);
+                    if (char.IsControl(c))
+                        continue;
+                    if (c < 0x80)
+                        SBCCount++;
+                    else
+                        DBCCount++;
+                    g.Clear(Color.White);
+                    g.DrawString(c.ToString(), font, Brushes.Black, 0, 0, StringFormat.GenericTypographic);
+                    int[,] m = new int[bytes, ContentSize];
+                    int left = index % perLine * cell;
+                    int top = index / perLine * cell;
+                    index++;
+                    for (int r = 0; r < ContentSize; r++)
+                    {
+                        for (int x = 0; x < ContentSize; x++)
+                        {
+                            if ((glyph.GetPixel(x, r).GetBrightness() < 0.5f) == inverted)
+                                continue;
+                            m[x / 8, r] |= 0x80 >> (x % 8);
+                            if (sharp)
+                                preview.FillRectangle(dot, left + x * DotMatrixParticleSize, top + r * DotMatrixParticleSize, DotMatrixParticleSize, DotMatrixParticleSize);
+                            else
+                                preview.FillEllipse(dot, left + x * DotMatrixParticleSize, top + r * DotMatrixParticleSize, DotMatrixParticleSize, DotMatrixParticleSize);
+                        }
+                    }
+                    int[,] b = FormatConvClass.FormatConversion(makeModeWay, m, ContentSize);
+                    bin.Append("/* " + c + " */\n");
+                    cc.Append("/* " + c + " */\n");
+                    asm.Append("; " + c + "\n");
+                    for (int r = 0; r < ContentSize; r++)
+                    {
+                        string[] hex = new string[bytes];
+                        for (int k = 0; k < bytes; k++)
+                        {
+                            hex[k] = b[k, r].ToString("X2");
+                            StrBin = "";
+                            foreach (char h in hex[k])
+                                StrBin += Convert.ToString(Array.IndexOf(StrHex, h.ToString()), 2).PadLeft(4, '0');
+                            bin.Append("0B" + StrBin + ",");
+                            cc.Append("0x" + hex[k] + ",");
+                        }
+                        bin.Append("\n");
+                        cc.Append("\n");
+                        asm.Append("DB 0" + string.Join("H,0", hex) + "H\n");
+                    }
+                }
+            }
+            return new string[] { bin.ToString(), cc.ToString(), asm.ToString() };
+        }
+
+        private void ExtractCompleted(RunWorkerCompletedEventArgs p)
+        {
+            IsBackgroundWorkerBusy = false;
+            timer3.Stop();
+            if (p.Error != null)
+            {
+                ShowMessage(LogMsgType.Error, "提取失败：" + p.Error.Message);
+                return;
+            }
+            string[] texts = (string[])p.Result;
+            richTextBoxBin.Text = texts[0];
+            richTextBoxHexForCC.Text = texts[1];
+            richTextBoxHexForASM.Text = texts[2];
+            MyPicBox.Image = GlobalBmp;
+            MyPicBox.Size = GlobalBmp.Size;
+            MyHSBar.Value = 0;
+            MyVSBar.Value = 0;
+            MainForm_Resize(this, EventArgs.Empty);
+            ShowProgress(100);
+            ShowMessage(LogMsgType.Normal, "共 " + (SBCCount + DBCCount) + " 个字符（半角 " + SBCCount + " 个，全角 " + DBCCount + " 个）");
+        }
+
+        /// <summary>
+        /// The scroll range is the overflow of the preview over the panel, 0 when it fits.
+        /// </summary>
+        private void SetScrollRange(ScrollBar bar, int overflow)
+        {
+            overflow = Math.Max(0, overflow);
+            bar.Maximum = overflow + bar.LargeChange - 1;
+            bar.Enabled = overflow > 0;
+            if (bar.Value > overflow)
+                bar.Value = overflow;
+        }
+
+        /// <summary>
+        /// Refuses while busy or with the box empty, else asks for a path and hands it to the worker
+        /// that fits the chosen file type.
+        /// </summary>
+        private void ExportMatrix(RichTextBox box, string filter, params BackgroundWorker[] workers)
+        {
+            if (IsBackgroundWorkerBusy)
+            {
+                ShowMessage(LogMsgType.Warning, "正在处理，请稍候");
+                return;
+            }
+            if (box.Text.Trim() == "")
+            {
+                ShowMessage(LogMsgType.Warning, "请先提取字模");
+                return;
+            }
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = filter;
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                StartExport(workers[dialog.FilterIndex - 1], dialog.FileName, box);
+        }
+
+        private void StartExport(BackgroundWorker worker, string path, RichTextBox box)
+        {
+            string text = box.Text;
+            if (worker == backgroundWorkerSaveTxt)
+                text = richTextBoxBin.Text.TrimEnd() + "\n\n" + richTextBoxHexForCC.Text.TrimEnd() + "\n\n" + richTextBoxHexForASM.Text.TrimEnd();
+            else
+                timer3.Start();
+            IsBackgroundWorkerBusy = true;
+            ShowProgress(0);
+            worker.RunWorkerAsync(new object[] { path, text });
+        }
+
+        /// <summary>
+        /// Runs on workers 3 to 7: writes the text as a C array (.h, .c) or as it is (.asm).
+        /// </summary>
+        private void WriteMatrixFile(DoWorkEventArgs p, bool asArray)
+        {
+            object[] args = (object[])p.Argument;
+            string text = ((string)args[1]).Replace("\r", "").TrimEnd('\n');
+            if (asArray)
+                text = "const unsigned char DotMatrix[] =\n{\n" + text + "\n};";
+            File.WriteAllText((string)args[0], text.Replace("\n", Environment.NewLine) + Environment.NewLine, Encoding.Default);
+            p.Result = args[0];
+        }
+
+        private void ExportCompleted(RunWorkerCompletedEventArgs p)
+        {
+            IsBackgroundWorkerBusy = false;
+            timer3.Stop();
+            if (p.Error != null)
+            {
+                ShowMessage(LogMsgType.Error, "导出失败：" + p.Error.Message);
+                return;
+            }
+            ShowProgress(100);
+            ShowMessage(LogMsgType.Normal, "已导出 " + p.Result);
         }
         #endregion
     }
