@@ -411,8 +411,7 @@ namespace DotMatrixTool
             int perLine = Math.Max(1, (MyPanel.ClientSize.Width - MyVSBar.Width) / cell);
             BmpWidth = Math.Max(1, Math.Min(count, perLine) * cell);
             BmpHeight = Math.Max(1, (count + perLine - 1) / perLine * cell);
-            toolStripProgressBar1.Value = 0;
-            toolStripStatusLabel3.Text = "0%";
+            ShowProgress(0);
             ShowModeAndSize();
         }
 
