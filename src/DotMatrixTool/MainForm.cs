@@ -370,7 +370,7 @@ namespace DotMatrixTool
             else
                 GlobalFont = new Font(fontName, Convert.ToSingle(RegistryKeyControl.GetRegistDataA("FontSize"), CultureInfo.InvariantCulture),
                     (FontStyle)Convert.ToInt32(RegistryKeyControl.GetRegistDataA("FontStyle")));
-            label6.Text = GlobalFont.Name + " " + GlobalFont.SizeInPoints + "pt";
+            ShowFont();
             string size = RegistryKeyControl.GetRegistDataA("CharWidthHeight");
             comboBoxcharWidthHeight.SelectedItem = size == "" ? "16x16" : size;
             string dot = RegistryKeyControl.GetRegistDataA("DotMatrixParticleSize");
@@ -547,7 +547,7 @@ namespace DotMatrixTool
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 GlobalFont = dialog.Font;
-                label6.Text = GlobalFont.Name + " " + GlobalFont.SizeInPoints + "pt";
+                ShowFont();
                 SaveSettings();
             }
         }
@@ -1367,6 +1367,11 @@ namespace DotMatrixTool
         {
             toolStripProgressBar1.Value = percent;
             toolStripStatusLabel3.Text = percent + "%";
+        }
+
+        private void ShowFont()
+        {
+            label6.Text = GlobalFont.Name + " " + GlobalFont.SizeInPoints + "pt";
         }
 
         private void ShowModeAndSize()
