@@ -43,13 +43,13 @@ namespace DotMatrixTool
                 if (MyKey.GetValue(name) != null)
                 {
                     registData = MyKey.GetValue(name).ToString();  //Read key data
-                    MyKey.Close();
-                    MyKey.Dispose();
                 }
                 else
                 {
                     registData = "";
                 }
+                MyKey.Close();
+                MyKey.Dispose();
             }
             else
             {
