@@ -36,8 +36,8 @@ namespace DotMatrixTool
             // missing value or a stored empty value.
             string registData = "";
             RegistryKey MyLM = Registry.LocalMachine;
-            RegistryKey MyLMSO = MyLM.OpenSubKey("SOFTWARE", true);
-            RegistryKey MyKey = MyLMSO.OpenSubKey("AMatrixid", true);
+            RegistryKey MyLMSO = MyLM.OpenSubKey("SOFTWARE");
+            RegistryKey MyKey = MyLMSO.OpenSubKey("AMatrixid");
             if (MyKey != null)
             {
                 if (MyKey.GetValue(name) != null)
