@@ -24,18 +24,24 @@ namespace DotMatrixTool
             {
                 FileStream ZK = new FileStream(Szkpath, FileMode.Open, FileAccess.Read);
                 BinaryReader ZK_br = new BinaryReader(ZK);
-                ZK.Seek(i, SeekOrigin.Begin);
-                // Reads rows of (size+4)/8 bytes starting at offset i; for size 16 that is 2 bytes
-                // by 16 rows, 32 bytes.
-                for (int j = 0; j < Convert.ToInt32(first); j++)
+                try
                 {
-                    for (int k = 0; k < ((Convert.ToInt32(first) + 4) / 8); k++)
-                        Szi_mo_bit[k, j] = ZK_br.ReadByte();
+                    ZK.Seek(i, SeekOrigin.Begin);
+                    // Reads rows of (size+4)/8 bytes starting at offset i; for size 16 that is 2 bytes
+                    // by 16 rows, 32 bytes.
+                    for (int j = 0; j < Convert.ToInt32(first); j++)
+                    {
+                        for (int k = 0; k < ((Convert.ToInt32(first) + 4) / 8); k++)
+                            Szi_mo_bit[k, j] = ZK_br.ReadByte();
+                    }
                 }
-                ZK_br.Close();
-                ZK.Close();
-                ZK_br.Dispose();
-                ZK.Dispose();
+                finally
+                {
+                    ZK_br.Close();
+                    ZK.Close();
+                    ZK_br.Dispose();
+                    ZK.Dispose();
+                }
             }
         }
     }

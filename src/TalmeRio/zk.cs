@@ -19,31 +19,37 @@ namespace TalmeRio
         public void hzk(long i, string Szkpath, string Szkname, int[,] Szi_mo_bit)
         {
             FileStream fs = new FileStream(Szkpath, FileMode.Open, FileAccess.Read); //打开字体文件，创建文件流对象
-            // The first seven characters of Szkname must be a three-digit width, one separator
-            // character, and a three-digit height, for example "016x016". A shorter name makes
-            // Remove throw.
-            char[] xxx = Szkname.Remove(7).ToCharArray();
-            string langkuan = xxx[0].ToString() + xxx[1].ToString() + xxx[2].ToString();
-            string langgao = xxx[4].ToString() + xxx[5].ToString() + xxx[6].ToString();
-            if (langkuan == langgao)
+            try
             {
-                BinaryReader r = new BinaryReader(fs);
-                fs.Seek(i, SeekOrigin.Begin);
-
-                // Each row reads (size + 4) / 8 bytes one after another, so the file stores the
-                // glyph row by row. A read past the end of the file throws, and the streams are
-                // then not closed.
-                for (int ii = 0; ii < Convert.ToInt32(langkuan); ii++)
+                // The first seven characters of Szkname must be a three-digit width, one separator
+                // character, and a three-digit height, for example "016x016". A shorter name makes
+                // Remove throw.
+                char[] xxx = Szkname.Remove(7).ToCharArray();
+                string langkuan = xxx[0].ToString() + xxx[1].ToString() + xxx[2].ToString();
+                string langgao = xxx[4].ToString() + xxx[5].ToString() + xxx[6].ToString();
+                if (langkuan == langgao)
                 {
-                    for (int jj = 0; jj < (Convert.ToInt32(langkuan) + 4) / 8; jj++)
-                    {
-                        Szi_mo_bit[jj, ii] = r.ReadByte();
-                    }
-                }
-                r.Close();
+                    BinaryReader r = new BinaryReader(fs);
+                    fs.Seek(i, SeekOrigin.Begin);
 
+                    // Each row reads (size + 4) / 8 bytes one after another, so the file stores the
+                    // glyph row by row. A read past the end of the file throws; the stream is still
+                    // closed.
+                    for (int ii = 0; ii < Convert.ToInt32(langkuan); ii++)
+                    {
+                        for (int jj = 0; jj < (Convert.ToInt32(langkuan) + 4) / 8; jj++)
+                        {
+                            Szi_mo_bit[jj, ii] = r.ReadByte();
+                        }
+                    }
+                    r.Close();
+
+                }
             }
-            fs.Close();
+            finally
+            {
+                fs.Close();
+            }
         }
 
     }
