@@ -206,13 +206,14 @@ namespace DotMatrixTool.Tests
                 string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
                 Environment.SetEnvironmentVariable("EXPLORER_LOG", log);
                 var form = Ui.Open();
-                Ui.Click(form, "toolStripMenuItemOfficialWebsite");
-                Ui.Click(form, "toolStripButtonWebsite");
-                Ui.Call(form, "linkLabel1_LinkClicked", form, null);
-                Ui.Click(form, "toolStripStatusLabel4");
-                Ui.Click(form, "toolStripMenuItemForum");
-                Ui.Click(form, "toolStripButtonForum");
-                Ui.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length == 6);
+                // Each browser runs on its own, so the next is started only once the last has written its address.
+                Action<Action> open = click => { int lines = File.Exists(log) ? File.ReadAllLines(log).Length : 0; click(); Ui.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length == lines + 1); };
+                open(() => Ui.Click(form, "toolStripMenuItemOfficialWebsite"));
+                open(() => Ui.Click(form, "toolStripButtonWebsite"));
+                open(() => Ui.Call(form, "linkLabel1_LinkClicked", form, null));
+                open(() => Ui.Click(form, "toolStripStatusLabel4"));
+                open(() => Ui.Click(form, "toolStripMenuItemForum"));
+                open(() => Ui.Click(form, "toolStripButtonForum"));
                 Assert.Equal(new[] { "http://localhost/", "http://localhost/", "http://localhost/", "http://localhost/", "http://localhost/forum/", "http://localhost/forum/" },
                     File.ReadAllLines(log));
                 form.Close();
