@@ -207,7 +207,8 @@ namespace DotMatrixTool.Tests
                 Environment.SetEnvironmentVariable("EXPLORER_LOG", log);
                 var form = Ui.Open();
                 // Each browser runs on its own, so the next is started only once the last has written its address.
-                Action<Action> open = click => { int lines = File.Exists(log) ? File.ReadAllLines(log).Length : 0; click(); Ui.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length == lines + 1); };
+                int opened = 0;
+                Action<Action> open = click => { click(); opened++; Ui.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length == opened); };
                 open(() => Ui.Click(form, "toolStripMenuItemOfficialWebsite"));
                 open(() => Ui.Click(form, "toolStripButtonWebsite"));
                 open(() => Ui.Call(form, "linkLabel1_LinkClicked", form, null));
