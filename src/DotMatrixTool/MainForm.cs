@@ -311,14 +311,14 @@ namespace DotMatrixTool
         /// MainForm.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void AddSecurityControll2File(string o) {
+        private static void AddSecurityControll2File(string fileName) {
         }
 
         /// <summary>
         /// 添加对目录文件夹的权限访问
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void AddSecurityControll2Folder(string o) {
+        private static void AddSecurityControll2Folder(string folderPath) {
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace DotMatrixTool
         /// runs after the constructor but before the user sees the form.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MainForm_Load(object o, EventArgs p) {
+        private void MainForm_Load(object sender, EventArgs e) {
             ReadSetttings();
             color = new Color[] { Color.Black, Color.Red };
             RefreshAuthorizedStated();
@@ -336,7 +336,7 @@ namespace DotMatrixTool
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void timer3_Tick(object o, EventArgs p) {
+        private void timer3_Tick(object sender, EventArgs e) {
             toolStripProgressBar1.Value = (toolStripProgressBar1.Value + 10) % (toolStripProgressBar1.Maximum + 10);
         }
 
@@ -393,7 +393,7 @@ namespace DotMatrixTool
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void buttonCreate_Click(object o, EventArgs p) {
+        private void buttonCreate_Click(object sender, EventArgs e) {
             StartExtraction(false, false);
         }
 
@@ -419,14 +419,14 @@ namespace DotMatrixTool
         /// Public, so another form holding this MainForm can call it with an int.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void getMakeModeWay(int o) {
-            makeModeWay = o;
+        public void getMakeModeWay(int mode) {
+            makeModeWay = mode;
             ShowModeAndSize();
             SaveSettings();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItemHelp_Click(object o, EventArgs p) {
+        private void ToolStripMenuItemHelp_Click(object sender, EventArgs e) {
             MessageBox.Show(this, "1. 在“字符串”框输入字符，或在“文件”框选择文本文件；\n" +
                 "2. 选择字模大小、预览点大小，在“设置”菜单中选择取模方式、预览形状和字体；\n" +
                 "3. 点击“生成”或“反色生成”提取字模；\n" +
@@ -438,10 +438,10 @@ namespace DotMatrixTool
         /// the window open.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MainForm_FormClosing(object o, FormClosingEventArgs p) {
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e) {
             if (IsBackgroundWorkerBusy)
             {
-                p.Cancel = true;
+                e.Cancel = true;
                 ShowMessage(LogMsgType.Warning, "正在处理，请稍候再退出");
                 return;
             }
@@ -449,28 +449,28 @@ namespace DotMatrixTool
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItemExit_Click(object o, EventArgs p) {
+        private void ToolStripMenuItemExit_Click(object sender, EventArgs e) {
             Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItemAbout_Click(object o, EventArgs p) {
+        private void ToolStripMenuItemAbout_Click(object sender, EventArgs e) {
             aboutForm = new AboutForm();
             aboutForm.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemOfficialWebsite_Click(object o, EventArgs p) {
+        private void toolStripMenuItemOfficialWebsite_Click(object sender, EventArgs e) {
             OpenWebPage("OfficialWebsite");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemForum_Click(object o, EventArgs p) {
+        private void toolStripMenuItemForum_Click(object sender, EventArgs e) {
             OpenWebPage("Forum");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItemRegister_Click(object o, EventArgs p) {
+        private void ToolStripMenuItemRegister_Click(object sender, EventArgs e) {
             OpenRegisteredForm();
         }
 
@@ -481,51 +481,51 @@ namespace DotMatrixTool
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItemColorINV_Click(object o, EventArgs p) {
+        private void ToolStripMenuItemColorINV_Click(object sender, EventArgs e) {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnExportBinMatrix_Click(object o, EventArgs p) {
+        private void btnExportBinMatrix_Click(object sender, EventArgs e) {
             ExportMatrix(richTextBoxBin, "头文件(*.h)|*.h|C文件(*.c)|*.c", backgroundWorker3, backgroundWorker4);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnExportHexMatrixForCC_Click(object o, EventArgs p) {
+        private void btnExportHexMatrixForCC_Click(object sender, EventArgs e) {
             ExportMatrix(richTextBoxHexForCC, "头文件(*.h)|*.h|C文件(*.c)|*.c", backgroundWorker5, backgroundWorker6);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void buttonClearBinMatrix_Click(object o, EventArgs p) {
+        private void buttonClearBinMatrix_Click(object sender, EventArgs e) {
             richTextBoxBin.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnClearHexForCC_Click(object o, EventArgs p) {
+        private void btnClearHexForCC_Click(object sender, EventArgs e) {
             richTextBoxHexForCC.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonAbout_Click(object o, EventArgs p) {
-            ToolStripMenuItemAbout_Click(o, p);
+        private void toolStripButtonAbout_Click(object sender, EventArgs e) {
+            ToolStripMenuItemAbout_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonHelp_Click(object o, EventArgs p) {
-            ToolStripMenuItemHelp_Click(o, p);
+        private void toolStripButtonHelp_Click(object sender, EventArgs e) {
+            ToolStripMenuItemHelp_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonWebsite_Click(object o, EventArgs p) {
+        private void toolStripButtonWebsite_Click(object sender, EventArgs e) {
             OpenWebPage("OfficialWebsite");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonForum_Click(object o, EventArgs p) {
+        private void toolStripButtonForum_Click(object sender, EventArgs e) {
             OpenWebPage("Forum");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnImportingToStringTextBox_Click(object o, EventArgs p) {
+        private void btnImportingToStringTextBox_Click(object sender, EventArgs e) {
             OpenFileDialog dialog = new OpenFileDialog();
             dialog.Filter = "文本文件(*.txt)|*.txt|所有文件(*.*)|*.*";
             if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -533,7 +533,7 @@ namespace DotMatrixTool
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnBrowseFilePath_Click(object o, EventArgs p) {
+        private void btnBrowseFilePath_Click(object sender, EventArgs e) {
             OpenFileDialog dialog = new OpenFileDialog();
             dialog.Filter = "文本文件(*.txt)|*.txt|所有文件(*.*)|*.*";
             if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -541,7 +541,7 @@ namespace DotMatrixTool
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void buttonFontSetting_Click(object o, EventArgs p) {
+        private void buttonFontSetting_Click(object sender, EventArgs e) {
             FontDialog dialog = new FontDialog();
             dialog.Font = GlobalFont;
             if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -553,55 +553,55 @@ namespace DotMatrixTool
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonImportingToStringTextBox_Click(object o, EventArgs p) {
-            btnImportingToStringTextBox_Click(o, p);
+        private void toolStripButtonImportingToStringTextBox_Click(object sender, EventArgs e) {
+            btnImportingToStringTextBox_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonExportBinMatrixToCFile_Click(object o, EventArgs p) {
+        private void toolStripButtonExportBinMatrixToCFile_Click(object sender, EventArgs e) {
             ExportMatrix(richTextBoxBin, "C文件(*.c)|*.c", backgroundWorker4);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonExportBinMatrixToHeaderFile_Click(object o, EventArgs p) {
+        private void toolStripButtonExportBinMatrixToHeaderFile_Click(object sender, EventArgs e) {
             ExportMatrix(richTextBoxBin, "头文件(*.h)|*.h", backgroundWorker3);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonExportHexMatrixToCFile_Click(object o, EventArgs p) {
+        private void toolStripButtonExportHexMatrixToCFile_Click(object sender, EventArgs e) {
             ExportMatrix(richTextBoxHexForCC, "C文件(*.c)|*.c", backgroundWorker6);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonExportHexMatrixToHeaderFile_Click(object o, EventArgs p) {
+        private void toolStripButtonExportHexMatrixToHeaderFile_Click(object sender, EventArgs e) {
             ExportMatrix(richTextBoxHexForCC, "头文件(*.h)|*.h", backgroundWorker5);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonSaveMatrixForCharOrString_Click(object o, EventArgs p) {
+        private void toolStripButtonSaveMatrixForCharOrString_Click(object sender, EventArgs e) {
             ExportMatrix(richTextBoxBin, "文本文件(*.txt)|*.txt", backgroundWorkerSaveTxt);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonEffectPreviewShapeSetup_Click(object o, EventArgs p) {
+        private void toolStripButtonEffectPreviewShapeSetup_Click(object sender, EventArgs e) {
             effectpreviewshapeset = new EffectPreviewShapeSetForm();
             if (effectpreviewshapeset.ShowDialog(this) == DialogResult.OK)
                 SaveSettings();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonMakeModeWay_Click(object o, EventArgs p) {
+        private void toolStripButtonMakeModeWay_Click(object sender, EventArgs e) {
             makeModeWayForm = new MakeModeWayForm(this, makeModeWay);
             makeModeWayForm.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonFont_Click(object o, EventArgs p) {
-            buttonFontSetting_Click(o, p);
+        private void toolStripButtonFont_Click(object sender, EventArgs e) {
+            buttonFontSetting_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void buttonCreatePath_Click(object o, EventArgs p) {
+        private void buttonCreatePath_Click(object sender, EventArgs e) {
             StartExtraction(true, false);
         }
 
@@ -610,67 +610,67 @@ namespace DotMatrixTool
         /// sharp, or an instance passed to it some other way.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void getEffectPreviewShapeSet(bool o) {
-            sharp = o;
+        public static void getEffectPreviewShapeSet(bool square) {
+            sharp = square;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemMakeModeWay_Click(object o, EventArgs p) {
-            toolStripButtonMakeModeWay_Click(o, p);
+        private void toolStripMenuItemMakeModeWay_Click(object sender, EventArgs e) {
+            toolStripButtonMakeModeWay_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemFont_Click(object o, EventArgs p) {
-            buttonFontSetting_Click(o, p);
+        private void toolStripMenuItemFont_Click(object sender, EventArgs e) {
+            buttonFontSetting_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemEffectPreviewShapeSetup_Click(object o, EventArgs p) {
-            toolStripButtonEffectPreviewShapeSetup_Click(o, p);
+        private void toolStripMenuItemEffectPreviewShapeSetup_Click(object sender, EventArgs e) {
+            toolStripButtonEffectPreviewShapeSetup_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemImportingToStringTextBox_Click(object o, EventArgs p) {
-            btnImportingToStringTextBox_Click(o, p);
+        private void toolStripMenuItemImportingToStringTextBox_Click(object sender, EventArgs e) {
+            btnImportingToStringTextBox_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemSaveMatrixForCharOrString_Click(object o, EventArgs p) {
-            toolStripButtonSaveMatrixForCharOrString_Click(o, p);
+        private void toolStripMenuItemSaveMatrixForCharOrString_Click(object sender, EventArgs e) {
+            toolStripButtonSaveMatrixForCharOrString_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemExportBinMatrixToHeaderFile_Click(object o, EventArgs p) {
-            toolStripButtonExportBinMatrixToHeaderFile_Click(o, p);
+        private void toolStripMenuItemExportBinMatrixToHeaderFile_Click(object sender, EventArgs e) {
+            toolStripButtonExportBinMatrixToHeaderFile_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemExportBinMatrixToCFile_Click(object o, EventArgs p) {
-            toolStripButtonExportBinMatrixToCFile_Click(o, p);
+        private void toolStripMenuItemExportBinMatrixToCFile_Click(object sender, EventArgs e) {
+            toolStripButtonExportBinMatrixToCFile_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemExportHexMatrixToHeaderFile_Click(object o, EventArgs p) {
-            toolStripButtonExportHexMatrixToHeaderFile_Click(o, p);
+        private void toolStripMenuItemExportHexMatrixToHeaderFile_Click(object sender, EventArgs e) {
+            toolStripButtonExportHexMatrixToHeaderFile_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemExportHexMatrixToCFile_Click(object o, EventArgs p) {
-            toolStripButtonExportHexMatrixToCFile_Click(o, p);
+        private void toolStripMenuItemExportHexMatrixToCFile_Click(object sender, EventArgs e) {
+            toolStripButtonExportHexMatrixToCFile_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnOppositeCreate_Click(object o, EventArgs p) {
+        private void btnOppositeCreate_Click(object sender, EventArgs e) {
             StartExtraction(false, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItemOpenCalc_Click(object o, EventArgs p) {
+        private void ToolStripMenuItemOpenCalc_Click(object sender, EventArgs e) {
             StartProgram("calc.exe", null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItemOpenNotepad_Click(object o, EventArgs p) {
+        private void ToolStripMenuItemOpenNotepad_Click(object sender, EventArgs e) {
             StartProgram("notepad.exe", null);
         }
 
@@ -679,13 +679,13 @@ namespace DotMatrixTool
         /// is dragged and once more with EndScroll.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MyVSBar_Scroll(object o, ScrollEventArgs p) {
-            MyPicBox.Top = -p.NewValue;
+        private void MyVSBar_Scroll(object sender, ScrollEventArgs e) {
+            MyPicBox.Top = -e.NewValue;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MyHSBar_Scroll(object o, ScrollEventArgs p) {
-            MyPicBox.Left = -p.NewValue;
+        private void MyHSBar_Scroll(object sender, ScrollEventArgs e) {
+            MyPicBox.Left = -e.NewValue;
         }
 
         /// <summary>
@@ -693,8 +693,8 @@ namespace DotMatrixTool
         /// progress through the worker and places its result in DoWorkEventArgs.Result.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorkerSaveTxt_DoWork(object o, DoWorkEventArgs p) {
-            object[] args = (object[])p.Argument;
+        private void backgroundWorkerSaveTxt_DoWork(object sender, DoWorkEventArgs e) {
+            object[] args = (object[])e.Argument;
             string[] lines = ((string)args[1]).Replace("\r", "").Split('\n');
             using (StreamWriter writer = new StreamWriter((string)args[0], false, Encoding.Default))
             {
@@ -704,12 +704,12 @@ namespace DotMatrixTool
                     backgroundWorkerSaveTxt.ReportProgress((i + 1) * 100 / lines.Length);
                 }
             }
-            p.Result = args[0];
+            e.Result = args[0];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorkerSaveTxt_ProgressChanged(object o, ProgressChangedEventArgs p) {
-            ShowProgress(p.ProgressPercentage);
+        private void backgroundWorkerSaveTxt_ProgressChanged(object sender, ProgressChangedEventArgs e) {
+            ShowProgress(e.ProgressPercentage);
         }
 
         /// <summary>
@@ -717,95 +717,95 @@ namespace DotMatrixTool
         /// rethrown but arrives here in Error, and reading Result while Error is set throws.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorkerSaveTxt_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
-            ExportCompleted(p);
+        private void backgroundWorkerSaveTxt_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            ExportCompleted(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker1_DoWork(object o, DoWorkEventArgs p) {
-            p.Result = ExtractDotMatrix(backgroundWorker1, (bool)p.Argument);
+        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e) {
+            e.Result = ExtractDotMatrix(backgroundWorker1, (bool)e.Argument);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker1_ProgressChanged(object o, ProgressChangedEventArgs p) {
-            ShowProgress(p.ProgressPercentage);
+        private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e) {
+            ShowProgress(e.ProgressPercentage);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker1_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
-            ExtractCompleted(p);
+        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            ExtractCompleted(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnOppositeCreatePath_Click(object o, EventArgs p) {
+        private void btnOppositeCreatePath_Click(object sender, EventArgs e) {
             StartExtraction(true, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnClearHexForASM_Click(object o, EventArgs p) {
+        private void btnClearHexForASM_Click(object sender, EventArgs e) {
             richTextBoxHexForASM.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnExportHexForASM_Click(object o, EventArgs p) {
+        private void btnExportHexForASM_Click(object sender, EventArgs e) {
             ExportMatrix(richTextBoxHexForASM, "汇编文件(*.asm)|*.asm", backgroundWorker7);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void 提取字符串字模ToolStripMenuItem_Click(object o, EventArgs p) {
+        private void 提取字符串字模ToolStripMenuItem_Click(object sender, EventArgs e) {
             StartExtraction(false, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void 提取文件字模ToolStripMenuItem_Click(object o, EventArgs p) {
+        private void 提取文件字模ToolStripMenuItem_Click(object sender, EventArgs e) {
             StartExtraction(true, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void 反色提取字符串字模ToolStripMenuItem_Click(object o, EventArgs p) {
+        private void 反色提取字符串字模ToolStripMenuItem_Click(object sender, EventArgs e) {
             StartExtraction(false, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void 反色提取文件字模ToolStripMenuItem_Click(object o, EventArgs p) {
+        private void 反色提取文件字模ToolStripMenuItem_Click(object sender, EventArgs e) {
             StartExtraction(true, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButton1_Click(object o, EventArgs p) {
+        private void toolStripButton1_Click(object sender, EventArgs e) {
             StartExtraction(false, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButton2_Click(object o, EventArgs p) {
+        private void toolStripButton2_Click(object sender, EventArgs e) {
             StartExtraction(true, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonOppositeCreatePath_Click(object o, EventArgs p) {
+        private void toolStripButtonOppositeCreatePath_Click(object sender, EventArgs e) {
             StartExtraction(true, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonColorINV_Click(object o, EventArgs p) {
+        private void toolStripButtonColorINV_Click(object sender, EventArgs e) {
             StartExtraction(false, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItemExportHexForASM_Click(object o, EventArgs p) {
-            btnExportHexForASM_Click(o, p);
+        private void toolStripMenuItemExportHexForASM_Click(object sender, EventArgs e) {
+            btnExportHexForASM_Click(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripButtonExportHexForASM_Click(object o, EventArgs p) {
-            btnExportHexForASM_Click(o, p);
+        private void toolStripButtonExportHexForASM_Click(object sender, EventArgs e) {
+            btnExportHexForASM_Click(sender, e);
         }
 
         /// <summary>
         /// Raised on the UI thread at the timer's Interval, and only while the timer is Enabled.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void timer1_Tick(object o, EventArgs p) {
+        private void timer1_Tick(object sender, EventArgs e) {
             paintX -= 2;
             if (paintX < -TextRenderer.MeasureText(ScrollingText(), toolStripStatusLabel4.Font).Width)
                 paintX = toolStripStatusLabel4.Width;
@@ -813,78 +813,78 @@ namespace DotMatrixTool
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripStatusLabel4_Click(object o, EventArgs p) {
+        private void toolStripStatusLabel4_Click(object sender, EventArgs e) {
             OpenWebPage("OfficialWebsite");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker2_DoWork(object o, DoWorkEventArgs p) {
-            p.Result = ExtractDotMatrix(backgroundWorker2, (bool)p.Argument);
+        private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e) {
+            e.Result = ExtractDotMatrix(backgroundWorker2, (bool)e.Argument);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker2_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
-            ExtractCompleted(p);
+        private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            ExtractCompleted(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripStatusLabel5_Click(object o, EventArgs p) {
+        private void toolStripStatusLabel5_Click(object sender, EventArgs e) {
             if (!IsFairUse)
                 OpenRegisteredForm();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker3_DoWork(object o, DoWorkEventArgs p) {
-            WriteMatrixFile(p, true);
+        private void backgroundWorker3_DoWork(object sender, DoWorkEventArgs e) {
+            WriteMatrixFile(e, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker4_DoWork(object o, DoWorkEventArgs p) {
-            WriteMatrixFile(p, true);
+        private void backgroundWorker4_DoWork(object sender, DoWorkEventArgs e) {
+            WriteMatrixFile(e, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker5_DoWork(object o, DoWorkEventArgs p) {
-            WriteMatrixFile(p, true);
+        private void backgroundWorker5_DoWork(object sender, DoWorkEventArgs e) {
+            WriteMatrixFile(e, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker6_DoWork(object o, DoWorkEventArgs p) {
-            WriteMatrixFile(p, true);
+        private void backgroundWorker6_DoWork(object sender, DoWorkEventArgs e) {
+            WriteMatrixFile(e, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker7_DoWork(object o, DoWorkEventArgs p) {
-            WriteMatrixFile(p, false);
+        private void backgroundWorker7_DoWork(object sender, DoWorkEventArgs e) {
+            WriteMatrixFile(e, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker3_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
-            ExportCompleted(p);
+        private void backgroundWorker3_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            ExportCompleted(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker4_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
-            ExportCompleted(p);
+        private void backgroundWorker4_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            ExportCompleted(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker6_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
-            ExportCompleted(p);
+        private void backgroundWorker6_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            ExportCompleted(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker5_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
-            ExportCompleted(p);
+        private void backgroundWorker5_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            ExportCompleted(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker7_RunWorkerCompleted(object o, RunWorkerCompletedEventArgs p) {
-            ExportCompleted(p);
+        private void backgroundWorker7_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            ExportCompleted(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MainForm_Resize(object o, EventArgs p) {
+        private void MainForm_Resize(object sender, EventArgs e) {
             SetScrollRange(MyHSBar, MyPicBox.Width - (MyPanel.ClientSize.Width - MyVSBar.Width));
             SetScrollRange(MyVSBar, MyPicBox.Height - (MyPanel.ClientSize.Height - MyHSBar.Height));
             MyPicBox.Location = new Point(-MyHSBar.Value, -MyVSBar.Value);
@@ -895,21 +895,21 @@ namespace DotMatrixTool
         /// stored for later drawing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripStatusLabel4_Paint(object o, PaintEventArgs p) {
-            GraphicsState state = p.Graphics.Save();
-            p.Graphics.SetClip(new Rectangle(0, 0, toolStripStatusLabel4.Width, toolStripStatusLabel4.Height));
-            p.Graphics.DrawString(ScrollingText(), toolStripStatusLabel4.Font, Brushes.Blue, paintX, 3);
-            p.Graphics.Restore(state);
+        private void toolStripStatusLabel4_Paint(object sender, PaintEventArgs e) {
+            GraphicsState state = e.Graphics.Save();
+            e.Graphics.SetClip(new Rectangle(0, 0, toolStripStatusLabel4.Width, toolStripStatusLabel4.Height));
+            e.Graphics.DrawString(ScrollingText(), toolStripStatusLabel4.Font, Brushes.Blue, paintX, 3);
+            e.Graphics.Restore(state);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void timer2_Tick(object o, EventArgs p) {
+        private void timer2_Tick(object sender, EventArgs e) {
             if (!IsFairUse)
                 toolStripStatusLabel5.ForeColor = toolStripStatusLabel5.ForeColor == Color.Red ? Color.Black : Color.Red;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void linkLabel1_LinkClicked(object o, LinkLabelLinkClickedEventArgs p) {
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             OpenWebPage("OfficialWebsite");
         }
 
@@ -919,10 +919,10 @@ namespace DotMatrixTool
         /// must not be touched.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool o) {
-            if (o && components != null)
+        protected override void Dispose(bool disposing) {
+            if (disposing && components != null)
                 components.Dispose();
-            base.Dispose(o);
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -1542,16 +1542,16 @@ namespace DotMatrixTool
             return new string[] { bin.ToString(), cc.ToString(), asm.ToString() };
         }
 
-        private void ExtractCompleted(RunWorkerCompletedEventArgs p)
+        private void ExtractCompleted(RunWorkerCompletedEventArgs e)
         {
             IsBackgroundWorkerBusy = false;
             timer3.Stop();
-            if (p.Error != null)
+            if (e.Error != null)
             {
-                ShowMessage(LogMsgType.Error, "提取失败：" + p.Error.Message);
+                ShowMessage(LogMsgType.Error, "提取失败：" + e.Error.Message);
                 return;
             }
-            string[] texts = (string[])p.Result;
+            string[] texts = (string[])e.Result;
             richTextBoxBin.Text = texts[0];
             richTextBoxHexForCC.Text = texts[1];
             richTextBoxHexForASM.Text = texts[2];
@@ -1613,27 +1613,27 @@ namespace DotMatrixTool
         /// <summary>
         /// Runs on workers 3 to 7: writes the text as a C array (.h, .c) or as it is (.asm).
         /// </summary>
-        private void WriteMatrixFile(DoWorkEventArgs p, bool asArray)
+        private void WriteMatrixFile(DoWorkEventArgs e, bool asArray)
         {
-            object[] args = (object[])p.Argument;
+            object[] args = (object[])e.Argument;
             string text = ((string)args[1]).Replace("\r", "").TrimEnd('\n');
             if (asArray)
                 text = "const unsigned char DotMatrix[] =\n{\n" + text + "\n};";
             File.WriteAllText((string)args[0], text.Replace("\n", Environment.NewLine) + Environment.NewLine, Encoding.Default);
-            p.Result = args[0];
+            e.Result = args[0];
         }
 
-        private void ExportCompleted(RunWorkerCompletedEventArgs p)
+        private void ExportCompleted(RunWorkerCompletedEventArgs e)
         {
             IsBackgroundWorkerBusy = false;
             timer3.Stop();
-            if (p.Error != null)
+            if (e.Error != null)
             {
-                ShowMessage(LogMsgType.Error, "导出失败：" + p.Error.Message);
+                ShowMessage(LogMsgType.Error, "导出失败：" + e.Error.Message);
                 return;
             }
             ShowProgress(100);
-            ShowMessage(LogMsgType.Normal, "已导出 " + p.Result);
+            ShowMessage(LogMsgType.Normal, "已导出 " + e.Result);
         }
         #endregion
     }
