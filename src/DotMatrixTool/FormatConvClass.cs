@@ -14,23 +14,22 @@ namespace DotMatrixTool
         private static int CharReverse(int stemp)
         {
             stemp &= 0xFF;
-            int tempchar = stemp;
             int stemp2 = 0;
-            if ((tempchar & 0x80) == 0x80)
+            if ((stemp & 0x80) == 0x80)
                 stemp2 |= 0x01;
-            if ((tempchar & 0x40) == 0x40)
+            if ((stemp & 0x40) == 0x40)
                 stemp2 |= 0x02;
-            if ((tempchar & 0x20) == 0x20)
+            if ((stemp & 0x20) == 0x20)
                 stemp2 |= 0x04;
-            if ((tempchar & 0x10) == 0x10)
+            if ((stemp & 0x10) == 0x10)
                 stemp2 |= 0x08;
-            if ((tempchar & 0x08) == 0x08)
+            if ((stemp & 0x08) == 0x08)
                 stemp2 |= 0x10;
-            if ((tempchar & 0x04) == 0x04)
+            if ((stemp & 0x04) == 0x04)
                 stemp2 |= 0x20;
-            if ((tempchar & 0x02) == 0x02)
+            if ((stemp & 0x02) == 0x02)
                 stemp2 |= 0x40;
-            if ((tempchar & 0x01) == 0x01)
+            if ((stemp & 0x01) == 0x01)
                 stemp2 |= 0x80;
             return stemp2;
         }

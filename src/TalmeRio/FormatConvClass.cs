@@ -16,45 +16,44 @@ namespace TalmeRio
             stemp = stemp & 0xFF;
             // Each source bit k is moved to bit 7 - k; for example 0x01 becomes 0x80 and 0xC0
             // becomes 0x03.
-            int temp = stemp;
             int result = 0;
 
-            if((temp&0x80)==0x80)
+            if((stemp&0x80)==0x80)
             {
                 result=result|0x01;
             }
             
-            if((temp&0x40)==0x40)
+            if((stemp&0x40)==0x40)
             {
                result=result|0x02;
             }
 
-            if((temp&0x20)==0x20)
+            if((stemp&0x20)==0x20)
             {
                 result=result|0x04;
             }
 
-            if((temp&0x10)==0x10)
+            if((stemp&0x10)==0x10)
             {
                 result=result|0x08;
             }
 
-            if((temp&0x08)==0x08)
+            if((stemp&0x08)==0x08)
             {
                 result=result|0x10;
             }
             
-            if((temp&0x04)==0x04)
+            if((stemp&0x04)==0x04)
             {
                result=result|0x20;
             }
 
-            if((temp&0x02)==0x02)
+            if((stemp&0x02)==0x02)
             {
                 result=result|0x40;
             }
 
-            if((temp&0x01)==0x01)
+            if((stemp&0x01)==0x01)
             {
                 result=result|0x80;
             }
