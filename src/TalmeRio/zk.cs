@@ -24,9 +24,9 @@ namespace TalmeRio
                 // The first seven characters of Szkname must be a three-digit width, one separator
                 // character, and a three-digit height, for example "016x016". A shorter name makes
                 // Remove throw.
-                char[] xxx = Szkname.Remove(7).ToCharArray();
-                string langkuan = xxx[0].ToString() + xxx[1].ToString() + xxx[2].ToString();
-                string langgao = xxx[4].ToString() + xxx[5].ToString() + xxx[6].ToString();
+                char[] zk_name_array = Szkname.Remove(7).ToCharArray();
+                string langkuan = zk_name_array[0].ToString() + zk_name_array[1].ToString() + zk_name_array[2].ToString();
+                string langgao = zk_name_array[4].ToString() + zk_name_array[5].ToString() + zk_name_array[6].ToString();
                 if (langkuan == langgao)
                 {
                     BinaryReader r = new BinaryReader(fs);
