@@ -419,7 +419,7 @@ namespace DotMatrixTool
         /// Public, so another form holding this MainForm can call it with an int.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void getMakeModeWay(int mode) {
+        public void setMakeModeWay(int mode) {
             makeModeWay = mode;
             ShowModeAndSize();
             SaveSettings();
@@ -610,7 +610,7 @@ namespace DotMatrixTool
         /// sharp, or an instance passed to it some other way.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void getEffectPreviewShapeSet(bool square) {
+        public static void setEffectPreviewShapeSet(bool square) {
             sharp = square;
         }
 
